@@ -15,6 +15,7 @@ namespace controlDataGrid
             // created.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new conjunta2.Form1());
         }
     }
 }
