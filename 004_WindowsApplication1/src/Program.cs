@@ -8,7 +8,11 @@ namespace WindowsApplication1
 	static class Program
 	{
 		public static Form1 formulario = null;
-		public static listaImagenes milista = null;
+		/// <summary>
+		/// Starts as an empty list: the form's resize handlers draw it while the form is being
+		/// built, before Load creates it on the form's imageList.
+		/// </summary>
+		public static listaImagenes milista = new listaImagenes(new ImageList());
 
 		[STAThread]
 		static void Main()
