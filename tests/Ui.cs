@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -46,6 +47,56 @@ namespace Tests
             try { action(); Application.DoEvents(); }
             finally { timer.Dispose(); }
             return texts;
+        }
+
+        /// <summary>The first open form of that type, such as one that a menu opened.</summary>
+        public static T Open<T>() where T : Form
+        {
+            Application.DoEvents();
+            return Application.OpenForms.OfType<T>().First();
+        }
+    }
+
+    /// <summary>
+    /// Reads and writes the databases beside the programs, as root on localhost like they do.
+    /// </summary>
+    static class Db
+    {
+        static MySqlCommand Command(MySqlConnection connection, string sql, object[] values)
+        {
+            var command = new MySqlCommand(sql, connection);
+            for (int i = 0; i < values.Length; i++)
+            {
+                command.Parameters.AddWithValue("@" + i, values[i]);
+            }
+            return command;
+        }
+
+        /// <summary>The rows of a query, each as its values joined by '|'.</summary>
+        public static List<string> Rows(string database, string sql, params object[] values)
+        {
+            var rows = new List<string>();
+            using (var connection = new MySqlConnection("datasource=localhost;database=" + database + ";uid=root"))
+            {
+                connection.Open();
+                using (MySqlDataReader reader = Command(connection, sql, values).ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        rows.Add(string.Join("|", Enumerable.Range(0, reader.FieldCount).Select(i => reader.GetValue(i))));
+                    }
+                }
+            }
+            return rows;
+        }
+
+        public static void Run(string database, string sql, params object[] values)
+        {
+            using (var connection = new MySqlConnection("datasource=localhost;database=" + database + ";uid=root"))
+            {
+                connection.Open();
+                Command(connection, sql, values).ExecuteNonQuery();
+            }
         }
     }
 }

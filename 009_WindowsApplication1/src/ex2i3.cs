@@ -771,7 +771,11 @@ namespace FormMatriculacioSpace
                 MainFormSpace.MainForm.baseDatos.dataAdapter.ContinueUpdateOnError = true;
                 // dataAdapter and dataSet are whatever the last consultaDataSet call left. If none
                 // succeeded they are null, and the resulting exception is shown by the catch.
-                MainFormSpace.MainForm.baseDatos.dataAdapter.Update(MainFormSpace.MainForm.baseDatos.dataSet);
+                // The builder gives the adapter its insert command; the reader left open by the
+                // num_matri query is closed first, as the connection takes one command at a time.
+                MainFormSpace.MainForm.baseDatos.dataReader.Close();
+                new MySqlCommandBuilder(MainFormSpace.MainForm.baseDatos.dataAdapter);
+                MainFormSpace.MainForm.baseDatos.dataAdapter.Update(MainFormSpace.MainForm.baseDatos.dataSet, "miDataSet");
             }
             catch(Exception ex)
             {
