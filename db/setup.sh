@@ -3,7 +3,7 @@
 # password (the programs connect as root@localhost with none), and loads both databases afresh.
 set -e
 cd "$(dirname "$0")"
-if ! mysqladmin ping --silent 2>/dev/null; then
+if ! mysqladmin ping >/dev/null 2>&1; then
   service mariadb start >/dev/null
 fi
 mysql -uroot -e "ALTER USER root@localhost IDENTIFIED VIA mysql_native_password USING PASSWORD('') OR unix_socket"

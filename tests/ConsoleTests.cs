@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace Tests
@@ -65,17 +64,7 @@ namespace Tests
         public void Adonet_ListsEveryPersona()
         {
             var expected = new List<string> { "About to execute: select DNI, Usuario from personas" };
-            using (var connection = new MySqlConnection("datasource=localhost;database=biblioteca;uid=root"))
-            {
-                connection.Open();
-                using (var reader = new MySqlCommand("select DNI, Usuario from personas", connection).ExecuteReader())
-                {
-                    while (reader.Read())
-                    {
-                        expected.Add("DNI  " + reader.GetString(0) + " Persona " + reader.GetString(1));
-                    }
-                }
-            }
+            expected.AddRange(Db.Rows("biblioteca", "select DNI, Usuario from personas").Select(r => "DNI  " + r.Replace("|", " Persona ")));
             Assert.True(expected.Count > 1);
             Assert.Equal(expected, Run("003_adonet").Where(l => l != ""));
         }

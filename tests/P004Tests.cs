@@ -64,7 +64,7 @@ namespace Tests
             Directory.CreateDirectory(img);
             Picture("c.bmp", 300, 250, ImageFormat.Bmp);
             Picture("b.gif", 60, 40, ImageFormat.Gif);
-            Picture("a.jpg", 200, 150, ImageFormat.Jpeg);
+            Picture("a.jpg", 400, 300, ImageFormat.Jpeg);
             Picture("d.jpeg", 90, 30, ImageFormat.Jpeg);
             Click("button1");
 
@@ -72,7 +72,7 @@ namespace Tests
             Assert.True(Ui.Get<Button>(form, "botonAvanzar").Enabled);
             Assert.True(Ui.Get<Button>(form, "botonRetroceder").Enabled);
             Assert.Equal(4, form.imageList.Images.Count);
-            Assert.Equal(new Size(200, 150), Shown);
+            Assert.Equal(new Size(400, 300), Shown);
             using (var screen = new Bitmap(1, 1))
             using (Graphics g = Graphics.FromImage(screen))
             {
@@ -87,7 +87,7 @@ namespace Tests
             Click("botonRetroceder");
             Assert.Equal(new Size(300, 250), Shown);
             Click("botonAvanzar");
-            Assert.Equal(new Size(200, 150), Shown);
+            Assert.Equal(new Size(400, 300), Shown);
 
             PictureBox box = Ui.Get<PictureBox>(form, "pictureBox");
             CheckBox stretch = Ui.Get<CheckBox>(form, "stretch");
@@ -95,8 +95,10 @@ namespace Tests
             Assert.Equal(new Size(140, 140), box.Size);
             Assert.Equal(PictureBoxSizeMode.StretchImage, box.SizeMode);
             stretch.Checked = false;
-            Assert.Equal(new Size(200, 150), box.Size);
-            Assert.True(Ui.Get<Panel>(form, "panel").AutoScroll);
+            Assert.Equal(new Size(400, 300), box.Size);
+            Panel panel = Ui.Get<Panel>(form, "panel");
+            Assert.True(panel.AutoScroll);
+            Assert.True(panel.DisplayRectangle.Width > panel.ClientSize.Width);
         }
     }
 }
