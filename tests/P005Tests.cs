@@ -53,7 +53,7 @@ namespace Tests
         [Fact]
         public void PassarAPrestec_InsertsTheLoanOnce()
         {
-            Db.Run("biblioteca", "DELETE prestamos FROM prestamos JOIN personas ON personas.ID = id_usuario WHERE Nombre = 'Anna'");
+            Db.Run("biblioteca", "DELETE prestamos FROM prestamos JOIN personas ON personas.ID = id_usuario WHERE Nombre = @0", "Anna");
             Prestecs form = Open("passarPrestecToolStripMenuItem", "Anna", "8497592204");
             Assert.Equal("Passar a préstec", form.Text);
             Assert.Equal(new[] { "Llibre amb ISBN 8497592204 passat a prestec per a Anna" }, Click(form));
@@ -64,13 +64,13 @@ namespace Tests
             Assert.StartsWith("Excepcio: ", again[0]);
             Assert.Equal("El llibre amb ISBN 8497592204 no s'ha pogut passar a prestec per a Anna (pot ser que ja el tingui en prestec)", again[1]);
             Assert.Single(Loans("Anna", "8497592204"));
-            Db.Run("biblioteca", "DELETE prestamos FROM prestamos JOIN personas ON personas.ID = id_usuario WHERE Nombre = 'Anna'");
+            Db.Run("biblioteca", "DELETE prestamos FROM prestamos JOIN personas ON personas.ID = id_usuario WHERE Nombre = @0", "Anna");
         }
 
         [Fact]
         public void AnullarReserva_DeletesTheLoan()
         {
-            Db.Run("biblioteca", "INSERT IGNORE INTO prestamos SELECT personas.ID, material.ID FROM personas JOIN material WHERE Nombre = 'Marta' AND ISBN = '8420471836'");
+            Db.Run("biblioteca", "INSERT IGNORE INTO prestamos SELECT personas.ID, material.ID FROM personas JOIN material WHERE Nombre = @0 AND ISBN = @1", "Marta", "8420471836");
             Prestecs form = Open("anullarReservaToolStripMenuItem", "Marta", "8420471836");
             Assert.Equal("Anul·lar reserva", form.Text);
             Assert.Equal(new[] { "Llibre amb ISBN 8420471836 esborrat per a Marta" }, Click(form));

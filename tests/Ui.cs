@@ -72,13 +72,19 @@ namespace Tests
             return command;
         }
 
+        static MySqlConnection Open(string database)
+        {
+            var connection = new MySqlConnection("datasource=localhost;database=" + database + ";uid=root");
+            connection.Open();
+            return connection;
+        }
+
         /// <summary>The rows of a query, each as its values joined by '|'.</summary>
         public static List<string> Rows(string database, string sql, params object[] values)
         {
             var rows = new List<string>();
-            using (var connection = new MySqlConnection("datasource=localhost;database=" + database + ";uid=root"))
+            using (MySqlConnection connection = Open(database))
             {
-                connection.Open();
                 using (MySqlDataReader reader = Command(connection, sql, values).ExecuteReader())
                 {
                     while (reader.Read())
@@ -92,9 +98,8 @@ namespace Tests
 
         public static void Run(string database, string sql, params object[] values)
         {
-            using (var connection = new MySqlConnection("datasource=localhost;database=" + database + ";uid=root"))
+            using (MySqlConnection connection = Open(database))
             {
-                connection.Open();
                 Command(connection, sql, values).ExecuteNonQuery();
             }
         }
