@@ -74,18 +74,18 @@ namespace Tests
         {
             string[] lines = string.Join("\n", Run("010_ConsoleApplication1", "2\n0\n8\n-1\n"))
                 .Replace("Fica la X del alfil (-1 per sortir): ", "").Replace("Fica la Y del alfil (-1 per sortir): ", "").Split('\n');
-            string board = "B N B N B N B N ";
-            Assert.Equal(Enumerable.Repeat(board, 8), lines.Take(8));
+            string even = "B N B N B N B N ", odd = "N B N B N B N B ";
+            Assert.Equal(new[] { even, odd, even, odd, even, odd, even, odd }, lines.Take(8));
             var marked = new[]
             {
                 "B N * N B N B N ",
-                "B * B * B N B N ",
+                "N * N * N B N B ",
                 "* N B N * N B N ",
-                "B N B N B * B N ",
+                "N B N B N * N B ",
                 "B N B N B N * N ",
-                "B N B N B N B * ",
-                board,
-                board,
+                "N B N B N B N * ",
+                even,
+                odd,
             };
             Assert.Equal(marked, lines.Skip(10).Take(8));
             Assert.Contains("Ha de ser un numero entre 0 i 7!", lines[19]);

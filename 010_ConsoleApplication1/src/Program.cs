@@ -57,8 +57,8 @@ namespace ConsoleApplication1
         }
         static void inicialitzaTauler(char[,] tauler)
         {
-            // The colour flips on every cell in row-major order, including across the end of a
-            // row.
+            // The colour flips on every cell, and once more at the end of each row, so rows
+            // alternate too.
             char c = 'B';
             for(short i = 0; i < 8; i++)
             {
@@ -67,6 +67,7 @@ namespace ConsoleApplication1
                     tauler[i, j] = c;
                     c = c == 'B' ? 'N' : 'B';
                 } 
+                c = c == 'B' ? 'N' : 'B';
             }
         }
         static void mostraTauler(char[,] tauler)
