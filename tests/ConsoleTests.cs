@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Xunit;
 
 namespace Tests
@@ -70,9 +71,9 @@ namespace Tests
         }
 
         [Fact]
-        public void Alfil_MarksTheDiagonals_AsksAgainOutOfRange_EndsWithMinusOne()
+        public void Alfil_MarksTheDiagonals_AsksAgainOutOfRangeOrNotANumber_EndsWithMinusOne()
         {
-            string[] lines = string.Join("\n", Run("010_ConsoleApplication1", "2\n0\n8\n-1\n"))
+            string[] lines = string.Join("\n", Run("010_ConsoleApplication1", "x\n2\n\n0\n8\n-1\n"))
                 .Replace("Fica la X del alfil (-1 per sortir): ", "").Replace("Fica la Y del alfil (-1 per sortir): ", "").Split('\n');
             string even = "B N B N B N B N ", odd = "N B N B N B N B ";
             Assert.Equal(new[] { even, odd, even, odd, even, odd, even, odd }, lines.Take(8));
@@ -87,9 +88,10 @@ namespace Tests
                 even,
                 odd,
             };
-            Assert.Equal(marked, lines.Skip(10).Take(8));
-            Assert.Contains("Ha de ser un numero entre 0 i 7!", lines[19]);
-            Assert.EndsWith("Adeu!", string.Join("", lines.Skip(20)));
+            Assert.Equal(new[] { "Ha de ser un numero entre 0 i 7!", "", "", "Ha de ser un numero entre 0 i 7!", "" }, lines.Skip(9).Take(5));
+            Assert.Equal(marked, lines.Skip(14).Take(8));
+            Assert.Contains("Ha de ser un numero entre 0 i 7!", lines[23]);
+            Assert.EndsWith("Adeu!", string.Join("", lines.Skip(24)));
         }
 
         [Fact]
@@ -127,6 +129,12 @@ namespace Tests
                 Assert.Equal(string.Join("\t", 2 * i, 3 * i, 5 * i, 10 + 2 * i, 20 + 3 * i, 30 + 5 * i), lines[2 + i]);
             }
             Assert.Equal("42\t63\t105\t52\t83\t135", lines[23]);
+
+            // reset goes back to the series' own start.
+            var serie = (ConsoleApplication1.ISeries)Activator.CreateInstance(typeof(ConsoleApplication1.ISeries).Assembly.GetType("ConsoleApplication1.SerieDos"), 10);
+            serie.seguent();
+            serie.reset();
+            Assert.Equal(12, serie.seguent());
         }
 
         [Fact]
@@ -185,6 +193,13 @@ namespace Tests
                 "L'obtus es mes gran :)",
                 "int_recte val = 90",
             }, Run("017_ConsoleApplication1").Take(6));
+
+            // == and != with null.
+            Type angles = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "017_ConsoleApplication1.exe")).GetType("ConsoleApplication1.Angles");
+            object recte = Activator.CreateInstance(angles, 90);
+            Assert.False((bool)angles.GetMethod("op_Equality").Invoke(null, new[] { recte, null }));
+            Assert.True((bool)angles.GetMethod("op_Inequality").Invoke(null, new[] { null, recte }));
+            Assert.True((bool)angles.GetMethod("op_Equality").Invoke(null, new object[] { null, null }));
         }
     }
 }

@@ -99,6 +99,14 @@ namespace Tests
             Panel panel = Ui.Get<Panel>(form, "panel");
             Assert.True(panel.AutoScroll);
             Assert.True(panel.DisplayRectangle.Width > panel.ClientSize.Width);
+
+            // Loading again, from the last picture, when the folder holds fewer.
+            Click("botonRetroceder");
+            File.Delete(Path.Combine(img, "c.bmp"));
+            File.Delete(Path.Combine(img, "b.gif"));
+            Click("button1");
+            Assert.Equal(2, form.imageList.Images.Count);
+            Assert.Equal(new Size(400, 300), Shown);
         }
     }
 }

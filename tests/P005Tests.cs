@@ -23,7 +23,7 @@ namespace Tests
             principal.Dispose();
         }
 
-        /// <summary>Opens the menu's form, picks the member and the row of the ISBN in the grid.</summary>
+        /// <summary>Opens the menu's form, picks the member and the title in the row of the ISBN.</summary>
         Prestecs Open(string menuItem, string member, string isbn)
         {
             Ui.Get<ToolStripMenuItem>(principal, menuItem).PerformClick();
@@ -36,7 +36,7 @@ namespace Tests
                 grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "|" + r.Cells[1].Value));
             grid.ClearSelection();
             DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => (string)r.Cells[0].Value == isbn);
-            if (row != null) row.Cells[0].Selected = true;
+            if (row != null) row.Cells[1].Selected = true;
             return form;
         }
 
@@ -68,14 +68,24 @@ namespace Tests
         }
 
         [Fact]
-        public void AnullarReserva_DeletesTheLoan()
+        public void AnullarReserva_DeletesTheReservationAndKeepsTheLoans()
         {
+            const string reservation = "SELECT id_usuario FROM reservas JOIN personas ON personas.ID = id_usuario JOIN material ON material.ID = id_material WHERE Nombre = @0 AND ISBN = @1";
             Db.Run("biblioteca", "INSERT IGNORE INTO prestamos SELECT personas.ID, material.ID FROM personas JOIN material WHERE Nombre = @0 AND ISBN = @1", "Marta", "8420471836");
             Prestecs form = Open("anullarReservaToolStripMenuItem", "Marta", "8420471836");
             Assert.Equal("Anul·lar reserva", form.Text);
-            Assert.Equal(new[] { "Llibre amb ISBN 8420471836 esborrat per a Marta" }, Click(form));
-            Assert.Empty(Loans("Marta", "8420471836"));
-            Assert.Equal(new[] { "El llibre amb ISBN 8420471836 no s'ha pogut esborrar per a Marta (pot ser que ja no el tingui en prestec)" }, Click(form));
+            try
+            {
+                Assert.Equal(new[] { "Llibre amb ISBN 8420471836 esborrat per a Marta" }, Click(form));
+                Assert.Empty(Db.Rows("biblioteca", reservation, "Marta", "8420471836"));
+                Assert.Single(Loans("Marta", "8420471836"));
+                Assert.Equal(new[] { "El llibre amb ISBN 8420471836 no s'ha pogut esborrar per a Marta (pot ser que ja no el tingui reservat)" }, Click(form));
+            }
+            finally
+            {
+                Db.Run("biblioteca", "INSERT IGNORE INTO reservas SELECT personas.ID, material.ID FROM personas JOIN material WHERE Nombre = @0 AND ISBN = @1", "Marta", "8420471836");
+                Db.Run("biblioteca", "DELETE prestamos FROM prestamos JOIN material ON material.ID = id_material WHERE ISBN = @0", "8420471836");
+            }
         }
 
         [Fact]

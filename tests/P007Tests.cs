@@ -37,5 +37,26 @@ namespace Tests
                 Environment.CurrentDirectory = before;
             }
         }
+
+        [Fact]
+        public void BD_UpdatesAfterAQuery_ConvertsScalars_ShowsNullsAsEmpty()
+        {
+            var baseDatos = new BaseDatos.BD("root", "", "localhost", "biblioteca");
+            baseDatos.conecta();
+            try
+            {
+                baseDatos.consulta("SELECT ID FROM personas");
+                Assert.Equal(1, baseDatos.modificacion("UPDATE personas SET Nombre = Nombre WHERE ID = 1"));
+                Assert.Equal(long.Parse(Db.Rows("biblioteca", "SELECT MAX(ID) FROM personas")[0]), baseDatos.consultaScalar("SELECT MAX(ID) FROM personas"));
+                Assert.Equal(long.Parse(Db.Rows("biblioteca", "SELECT SUM(ID) FROM personas")[0]), baseDatos.consultaScalar("SELECT SUM(ID) FROM personas"));
+                Assert.Equal(0, baseDatos.consultaScalar("SELECT SUM(ID) FROM personas WHERE ID < 0"));
+                baseDatos.consulta("SELECT ID, NULL FROM personas WHERE ID = 1");
+                Assert.Equal("[1][]\n", baseDatos.toString());
+            }
+            finally
+            {
+                baseDatos.desconecta();
+            }
+        }
     }
 }

@@ -35,18 +35,23 @@ namespace Tests
         [Fact]
         public void EsborrarProfes_DeletesTheTeacherAndItsMatricules()
         {
-            Db.Run("jalvovo", "INSERT IGNORE INTO profes VALUES (@0)", "Zoe");
-            Db.Run("jalvovo", "INSERT INTO matricules VALUES (@0), (@0)", "Zoe");
+            // A name that LIKE would also match Laia with.
+            Db.Run("jalvovo", "INSERT IGNORE INTO profes VALUES (@0)", "Lai_");
+            Db.Run("jalvovo", "INSERT INTO matricules VALUES (@0), (@0)", "Lai_");
             var form = Menu<FormEsborrar>("esborrarProfesToolStripMenuItem");
             ComboBox combo = Ui.Get<ComboBox>(form, "profesCombobox");
             Assert.Equal(Db.Rows("jalvovo", "SELECT nom_profe FROM profes"), combo.Items.Cast<string>());
             Assert.Equal(0, combo.SelectedIndex);
 
-            combo.SelectedItem = "Zoe";
-            Assert.Equal(new[] { "Esborrant Zoe..." }, Ui.Boxes(() => Ui.Get<Button>(form, "botoEsborrar").PerformClick()));
-            Assert.Empty(Db.Rows("jalvovo", "SELECT nom_profe FROM profes WHERE nom_profe = @0", "Zoe"));
-            Assert.Empty(Db.Rows("jalvovo", "SELECT nom_profe FROM matricules WHERE nom_profe = @0", "Zoe"));
-            Assert.DoesNotContain("Zoe", combo.Items.Cast<string>());
+            // The enrolments form, opened meanwhile, leaves its last query's reader open.
+            Menu<FormMatriculacions>("matriculacionsToolStripMenuItem").Dispose();
+            combo.SelectedItem = "Lai_";
+            Assert.Equal(new[] { "Esborrant Lai_..." }, Ui.Boxes(() => Ui.Get<Button>(form, "botoEsborrar").PerformClick()));
+            Assert.Empty(Db.Rows("jalvovo", "SELECT nom_profe FROM profes WHERE nom_profe = @0", "Lai_"));
+            Assert.Empty(Db.Rows("jalvovo", "SELECT nom_profe FROM matricules WHERE nom_profe = @0", "Lai_"));
+            Assert.Single(Db.Rows("jalvovo", "SELECT nom_profe FROM profes WHERE nom_profe = @0", "Laia"));
+            Assert.Single(Db.Rows("jalvovo", "SELECT nom_profe FROM matricules WHERE nom_profe = @0", "Laia"));
+            Assert.DoesNotContain("Lai_", combo.Items.Cast<string>());
             Assert.Equal(Db.Rows("jalvovo", "SELECT nom_profe FROM profes"), combo.Items.Cast<string>());
 
             Ui.Get<Button>(form, "botoSortir").PerformClick();
@@ -67,9 +72,10 @@ namespace Tests
         }
 
         [Fact]
-        public void GravarDades_SavesARowAddedInTheGrid()
+        public void GravarDades_SavesARowAddedInTheGrid_WhenASecondFormIsOpen()
         {
             var form = Menu<FormMatriculacions>("matriculacionsToolStripMenuItem");
+            Ui.Get<ToolStripMenuItem>(main, "matriculacionsToolStripMenuItem").PerformClick();
             DataGrid grid = Ui.Get<controlDataGridSpace.controlDataGrid>(form, "controlDataGrid1").dataGrid;
             // As a row typed into the grid's last line.
             CurrencyManager rows = (CurrencyManager)form.BindingContext[grid.DataSource, grid.DataMember];
@@ -87,7 +93,7 @@ namespace Tests
             finally
             {
                 Db.Run("jalvovo", "DELETE FROM alumnes WHERE nom_alu = @0", "Quim");
-                form.Dispose();
+                foreach (Form open in Application.OpenForms.OfType<FormMatriculacions>().ToList()) open.Dispose();
             }
         }
 

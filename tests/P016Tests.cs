@@ -138,6 +138,14 @@ namespace Tests
         }
 
         [Fact]
+        public void BD_UpdatesAfterAQuery()
+        {
+            controlDataGrid.BD baseDatos = Ui.Get<controlDataGrid.controlDataGrid>(form, "controlDataGrid").baseDatos;
+            baseDatos.consulta("SELECT ID FROM personas");
+            Assert.Equal(1, baseDatos.modificacion("UPDATE personas SET Nombre = Nombre WHERE ID = 1"));
+        }
+
+        [Fact]
         public void AmbEstils_CallsEstils()
         {
             Assert.Equal(new[] { "8" }, Ui.Boxes(() => Tick("estilsCheckBox", true)));

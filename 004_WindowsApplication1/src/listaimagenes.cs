@@ -88,13 +88,14 @@ namespace WindowsApplication1
 		}
 		public void quitarImagen(string indice)
 		{
-			imageList.Images.RemoveByKey(indice);
+			imageList.Images.RemoveAt(int.Parse(indice));
 			imagenes.RemoveAt(int.Parse(indice));
 		}
 		public void vaciarLista()
 		{
 			imageList.Images.Clear();
 			imagenes.Clear();
+			imagenSeleccionadaIndice=0;
 		}
 		public uint cargarDirectorioImagenes(string extension)
 		{
@@ -105,6 +106,7 @@ namespace WindowsApplication1
 			{
 				Bitmap bmp = new Bitmap(fichero);				
 				agregarImagen(fichero);
+				bmp.Dispose();
 				contador++;
 			}
 			return contador;
@@ -160,13 +162,13 @@ namespace WindowsApplication1
 		}
 		public void mostrarSeleccion(Graphics g, int left, int top, int margen)
 		{
-			Brush brush = new SolidBrush(Color.FromArgb(255, 0, 0));
-			mostrarMarco(g, left, top, margen,brush);
+			using (Brush brush = new SolidBrush(Color.FromArgb(255, 0, 0)))
+				mostrarMarco(g, left, top, margen,brush);
 		}
 		public void mostrarNoSeleccion(Graphics g, int left, int top, int margen)
 		{
-			Brush brush = new SolidBrush(Color.FromArgb(0, 0, 0));
-			mostrarMarco(g, left, top, margen,brush);
+			using (Brush brush = new SolidBrush(Color.FromArgb(0, 0, 0)))
+				mostrarMarco(g, left, top, margen,brush);
 		}
 		/// <summary>
 		/// The margin is halved twice: 10 becomes 5, then 5 / 2 = 2. The thumbnail drawn on top
@@ -179,13 +181,15 @@ namespace WindowsApplication1
 		}
 		/// <summary>
 		/// Does nothing until a PictureBox is set or while the list is empty. Otherwise it loads
-		/// the full-size file again from its path.
+		/// the full-size file again from its path, and frees the one it replaces.
 		/// </summary>
 		public void representarImagen(uint imagenIndice)
 		{
 			if (getPictureBox() == null) return;
 			if (imageList.Images.Count <= 0) return;
+			Image anterior = pictureBox.Image;
 			pictureBox.Image = new Bitmap((string)imagenes[(int)imagenIndice]);
+			if (anterior != null) anterior.Dispose();
 		}
 		/// <summary>
 		/// Needs the PictureBox set first. AutoSize makes the box follow the image size so the

@@ -116,7 +116,7 @@ namespace MainFormSpace
         private void esborrarProfesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Each click opens a new instance, so several child forms can be open at once. All of
-            // them share one BD, its single reader and its last adapter.
+            // them share one BD and its single reader.
             FormEsborrarSpace.FormEsborrar formEsborrar = new FormEsborrarSpace.FormEsborrar();
             // Setting MdiParent requires this form to have IsMdiContainer set, which
             // InitializeComponent does.
@@ -318,8 +318,8 @@ namespace FormEsborrarSpace {
             try {
                 // The two deletes are separate commands. If the second throws, the first has
                 // already taken effect and the catch below only reports it.
-                string executaSentencia = "DELETE FROM profes WHERE nom_profe LIKE @nom_profe";
-                string executaSentencia2 = "DELETE FROM matricules WHERE nom_profe LIKE @nom_profe";
+                string executaSentencia = "DELETE FROM profes WHERE nom_profe = @nom_profe";
+                string executaSentencia2 = "DELETE FROM matricules WHERE nom_profe = @nom_profe";
                 MainFormSpace.MainForm.baseDatos.modificacion(executaSentencia, new MySqlParameter("@nom_profe", nomProfessor));
                 // Leaves no open reader on the shared connection before the second delete runs.
                 MainFormSpace.MainForm.baseDatos.dataReader.Close();
@@ -637,7 +637,8 @@ namespace BaseDatosNamespace {
             // S'estableix en el command la instrucció
             command.CommandText = instruccion;
             // S'executa el query i s'establix en l'scalar
-            setScalar((long)command.ExecuteScalar());
+            object valor = command.ExecuteScalar();
+            setScalar(valor is DBNull ? 0 : Convert.ToInt64(valor));
             return getScalar();
         }
 
@@ -659,9 +660,8 @@ namespace BaseDatosNamespace {
             MySqlDataAdapter miAdaptador = new MySqlDataAdapter(instruccion, getDataConnection());
             // The result table is named "miDataSet"; callers reach it as Tables[0].
             miAdaptador.Fill(miDataSet, "miDataSet");
-            // The adapter and its DataSet are kept as a pair from the most recent call. The save
-            // button in FormMatriculacions updates through them, so any later consultaDataSet call
-            // from any open form changes what gets saved.
+            // The adapter and its DataSet are kept as a pair from the most recent call;
+            // FormMatriculacions keeps its own copy of the pair for its save button.
             dataAdapter = miAdaptador;
             setDataSet(miDataSet);
             return (miDataSet);
@@ -677,8 +677,10 @@ namespace BaseDatosNamespace {
             if (!getConectado()) { 
                 return 0; 
             }
-            // Unlike the query methods, this does not close the shared dataReader. An open reader
-            // on the same connection would make ExecuteNonQuery fail, so callers close it first.
+            // Si el dataReader existeix, es tanca
+            if (getDataReader() != null) {
+                getDataReader().Close();
+            }
             MySqlCommand command = new MySqlCommand();
             command.Connection = getDataConnection();
             command.CommandText = instruccion;
@@ -696,6 +698,10 @@ namespace BaseDatosNamespace {
             int rowsAffected = 0;
             if (!getConectado()) { 
                 return 0; 
+            }
+            // Si el dataReader existeix, es tanca
+            if (getDataReader() != null) {
+                getDataReader().Close();
             }
             MySqlCommand command = new MySqlCommand();
             command.Connection = getDataConnection();
@@ -723,7 +729,7 @@ namespace BaseDatosNamespace {
             while (dataReader != null && dataReader.Read()){
                 camps = "";
                 for (int i = 0; i < dataReader.FieldCount; i++) {
-                    camps = "[" + dataReader.GetString(i) + "]";
+                    camps = "[" + (dataReader.IsDBNull(i) ? "" : dataReader.GetString(i)) + "]";
                     resultat += camps;
                 }                       
                 resultat += "\n";
@@ -750,6 +756,9 @@ namespace FormMatriculacioSpace
         private System.Windows.Forms.Button botoGravarDades;
         private System.Windows.Forms.Button botoSortir;
         private System.ComponentModel.IContainer components = null;
+        // The adapter and data set that this form's grid was filled from.
+        private MySqlDataAdapter dataAdapter = null;
+        private DataSet dataSet = null;
 
         public FormMatriculacions()
         {
@@ -768,14 +777,14 @@ namespace FormMatriculacioSpace
                 // With ContinueUpdateOnError, a row that fails to save gets its RowError set and
                 // the remaining rows are still sent, instead of Update throwing on the first
                 // failure.
-                MainFormSpace.MainForm.baseDatos.dataAdapter.ContinueUpdateOnError = true;
-                // dataAdapter and dataSet are whatever the last consultaDataSet call left. If none
-                // succeeded they are null, and the resulting exception is shown by the catch.
+                dataAdapter.ContinueUpdateOnError = true;
+                // dataAdapter and dataSet are the ones this form was filled from. If that failed
+                // they are null, and the resulting exception is shown by the catch.
                 // The builder gives the adapter its insert command; the reader left open by the
                 // num_matri query is closed first, as the connection takes one command at a time.
                 MainFormSpace.MainForm.baseDatos.dataReader.Close();
-                new MySqlCommandBuilder(MainFormSpace.MainForm.baseDatos.dataAdapter);
-                MainFormSpace.MainForm.baseDatos.dataAdapter.Update(MainFormSpace.MainForm.baseDatos.dataSet, "miDataSet");
+                new MySqlCommandBuilder(dataAdapter);
+                dataAdapter.Update(dataSet, "miDataSet");
             }
             catch(Exception ex)
             {
@@ -801,9 +810,9 @@ namespace FormMatriculacioSpace
 
             DataColumn columna = new DataColumn("num_matri", System.Type.GetType("System.Int32"));
             columna.AutoIncrement = true;
-            // The seed is the current MAX(num_matri) and values step by 1, so with a maximum of 40
-            // the column generates 40, 41, 42 and so on. This query runs before consultaDataSet,
-            // which closes its reader.
+            // The seed is the current MAX(num_matri) and values step by 1; writing the existing
+            // numbers moves the counter past them, so with a maximum of 40 new rows get 41, 42 and
+            // so on. This query runs before consultaDataSet, which closes its reader.
             columna.AutoIncrementSeed = getAutoincrementMaxim();
             columna.AutoIncrementStep = 1;
 
@@ -811,6 +820,8 @@ namespace FormMatriculacioSpace
             try
             {
                 ds = MainFormSpace.MainForm.baseDatos.consultaDataSet(sql);
+                dataAdapter = MainFormSpace.MainForm.baseDatos.dataAdapter;
+                dataSet = ds;
             }
             catch(Exception ex)
             {

@@ -18,22 +18,22 @@ namespace ConsoleApplication1
                    do
                    {
                        System.Console.Write("\nFica la X del alfil (-1 per sortir): ");
-                       v = System.Console.ReadLine();
+                       v = System.Console.ReadLine() ?? "-1";
                        if (v == "-1") break;
-                       if(short.Parse(v) < 0 || short.Parse(v) > 7)
+                       if(!short.TryParse(v, out x) || x < 0 || x > 7)
                         System.Console.WriteLine("Ha de ser un numero entre 0 i 7!");
-                   } while (short.Parse(v) < 0 || short.Parse(v) > 7);
+                   } while (!short.TryParse(v, out x) || x < 0 || x > 7);
                    // The break inside the do loop only leaves that loop, so "-1" is checked again
                    // here to leave the outer while loop.
                    if (v == "-1") break;
                    do
                    {
                        System.Console.Write("\nFica la Y del alfil (-1 per sortir): ");
-                       h = System.Console.ReadLine();
+                       h = System.Console.ReadLine() ?? "-1";
                        if (h == "-1") break;
-                       if (short.Parse(h) < 0 || short.Parse(h) > 7)
+                       if (!short.TryParse(h, out y) || y < 0 || y > 7)
                            System.Console.WriteLine("Ha de ser un numero entre 0 i 7!");
-                   } while (short.Parse(h) < 0 || short.Parse(h) > 7);
+                   } while (!short.TryParse(h, out y) || y < 0 || y > 7);
                    if (h == "-1") break;
                    try
                    {

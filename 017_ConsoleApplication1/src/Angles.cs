@@ -69,6 +69,7 @@ namespace ConsoleApplication1
 
         public static bool operator ==(Angles obj1, Angles obj2)
         {
+            if ((object)obj1 == null || (object)obj2 == null) return (object)obj1 == (object)obj2;
             return obj1.comparaAngle(obj1, obj2) == 0 ? true : false;
         }
 

@@ -69,7 +69,7 @@ namespace PrestecsNamespace
                 // With no member selected, SelectedItem is null, which escapa turns into an empty
                 // literal.
                 string nomUsuari = (string)prestecListBox.SelectedItem;
-                string isbn = prestecDataGridView.SelectedCells[0].Value.ToString();
+                string isbn = prestecDataGridView.SelectedCells[0].OwningRow.Cells["ISBN"].Value.ToString();
                 // One prestamos row is inserted for each person and material pair the SELECT
                 // matches. If either the name or the ISBN matches nothing, no row is inserted and
                 // retorn stays 0.
@@ -100,7 +100,7 @@ namespace PrestecsNamespace
         }
 
         /*
-         * Deletes loan from database
+         * Deletes the reservation from database
          * */
         private void esborraPrestec()
         {
@@ -112,10 +112,10 @@ namespace PrestecsNamespace
             else
             {
                 string nomUsuari = (string)prestecListBox.SelectedItem;
-                string isbn = prestecDataGridView.SelectedCells[0].Value.ToString();
-                // This multi-table DELETE removes rows only from prestamos; personas and material
+                string isbn = prestecDataGridView.SelectedCells[0].OwningRow.Cells["ISBN"].Value.ToString();
+                // This multi-table DELETE removes rows only from reservas; personas and material
                 // are joined just to filter by name and ISBN.
-                string modif = "DELETE prestamos FROM prestamos JOIN personas JOIN material ON personas.ID = prestamos.id_usuario AND material.ID = prestamos.id_material " +
+                string modif = "DELETE reservas FROM reservas JOIN personas JOIN material ON personas.ID = reservas.id_usuario AND material.ID = reservas.id_material " +
                                 "WHERE personas.nombre LIKE '" + 
                                 escapa(nomUsuari) + "' AND material.ISBN LIKE '" + escapa(isbn) + "'";
                 int retorn = 0;
@@ -135,7 +135,7 @@ namespace PrestecsNamespace
                 }
                 else
                 {
-                    MessageBox.Show("El llibre amb ISBN " + isbn + " no s'ha pogut esborrar per a " + nomUsuari + " (pot ser que ja no el tingui en prestec)");
+                    MessageBox.Show("El llibre amb ISBN " + isbn + " no s'ha pogut esborrar per a " + nomUsuari + " (pot ser que ja no el tingui reservat)");
                 }
             }
         }

@@ -214,10 +214,11 @@ namespace controlDataGrid
             Consulta.CommandText = instruccion;
             
             //Executar la instrucció
-            this.setScalar((long) Consulta.ExecuteScalar());
+            object valor = Consulta.ExecuteScalar();
+            this.setScalar(valor is System.DBNull ? 0 : System.Convert.ToInt64(valor));
 
-            // The result must be a boxed long, as with COUNT(*); any other type or DBNull makes
-            // the cast throw.
+            // Any whole-number result, such as COUNT(*), an INT column or a SUM, is converted to
+            // long; no row or NULL gives 0.
             return this.getScalar();
         }
         //------------------------------------------------------------------------
@@ -256,6 +257,9 @@ namespace controlDataGrid
             //Comprovar si estem connectats a la base de dades
             if (!this.getConectado()) return 0;
 
+            //Si hi havia un Datareader obert, el tanquem
+            if (this.getDataReader()!= null) this.getDataReader().Close();
+
             //Preparar la instrucció
             MySqlCommand Consulta = new MySqlCommand();
             Consulta.Connection = this.getDataConnection();
@@ -281,7 +285,7 @@ namespace controlDataGrid
                 for (int i=0; i< dataReader.FieldCount; i++)
                 {
                     // Each field is wrapped in brackets, e.g. the row 1, Ana becomes "[1][Ana]".
-                    filera = "["+dataReader.GetString(i)+"]";
+                    filera = "["+(dataReader.IsDBNull(i) ? "" : dataReader.GetString(i))+"]";
                     resultat = resultat + filera;
                 }
                 // One line per row, so two rows give "[1][Ana]\n[2][Pere]\n".

@@ -264,8 +264,8 @@ namespace controlDataGrid
 
             //Configura el camp ID pel seu autoincrement
             dataColumn.AutoIncrement = true;
-            // The seed is the first value handed out: with MAX(ID) = 7, new rows get 7, 8, 9 and
-            // so on.
+            // ompleDataGridAutocompletar then writes the existing IDs, which moves the counter past
+            // them: with MAX(ID) = 7, new rows get 8, 9 and so on.
             dataColumn.AutoIncrementSeed = this.getAutoincrementMaxim();
             dataColumn.AutoIncrementStep = 1;
 

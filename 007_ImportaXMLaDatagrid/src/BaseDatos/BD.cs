@@ -133,9 +133,9 @@ namespace BaseDatos
 			MySqlCommand cmd = new MySqlCommand();
 			cmd.Connection=getDataConnection();
 			cmd.CommandText=instruccion;
-			// The cast assumes ExecuteScalar returns a boxed long; an int or decimal result, or no
-			// rows (null), throws instead of returning.
-			setScalar((long)cmd.ExecuteScalar());
+			// An int, long or decimal result is converted to long; no rows or NULL gives 0.
+			object valor = cmd.ExecuteScalar();
+			setScalar(valor is DBNull ? 0 : Convert.ToInt64(valor));
 			return getScalar();
 		}
 		// Método si la instrucción produce datos, que estos se devuelves en un DataSet
@@ -164,13 +164,15 @@ namespace BaseDatos
 		// devuelve el número de filas afectadas
 		public int modificacion(string instruccion)
 		{
-			// Unlike the query methods, an open reader is not closed here, so an update issued
-			// while one is open fails.
 			int 		 filasAfectadas = 0;
 			
 			if (!getConectado()) {
 				return 0;
 			}
+     		// En caso de que la conexion ya tiene un DataReader abierto se cierra su acceso
+     		if (getDataReader()!=null) {
+     			getDataReader().Close();
+     		}
 	
 			// preparar y ejecutar la nsstrucción
 			MySqlCommand cmd = new MySqlCommand();	
@@ -198,7 +200,7 @@ namespace BaseDatos
 				{
 					 // Assignment rather than append, then added to contenido, so each field
 					 // appears once in brackets, e.g. [1][Title] per row.
-					 linea = "[" + dataReader.GetString(i) + "]";
+					 linea = "[" + (dataReader.IsDBNull(i) ? "" : dataReader.GetString(i)) + "]";
 					 contenido+=linea;
 				}
 				contenido+="\n";

@@ -39,7 +39,7 @@ namespace ConsoleApplication1 {
 			return getValor();
 		}
 		public void reset() {
-			setValor(0);
+			setValor(getValorInicial());
 		}
 
         public void valorInicial(int valorInicial) {
