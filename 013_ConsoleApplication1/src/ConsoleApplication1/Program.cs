@@ -16,8 +16,7 @@ namespace ConsoleApplication1 {
 			for (short i = 0; i < 22; ++i) {
                 // Each row is printed before the series advance, so the first row shows the
                 // starting values.
-                object[] fila = new object[] { a.getValor(), "\t", b.getValor(), "\t", c.getValor(), "\t", d.getValor(), "\t", e.getValor(), "\t", f.getValor() };
-                Console.WriteLine(string.Concat(fila));
+                Console.WriteLine(a.getValor() + "\t" + b.getValor() + "\t" + c.getValor() + "\t" + d.getValor() + "\t" + e.getValor() + "\t" + f.getValor());
 				a.seguent();
 				b.seguent();
 				c.seguent();
