@@ -104,9 +104,7 @@ namespace WindowsApplication1
 			string[] ficheros=Directory.GetFiles(Application.StartupPath,@"img\*."+extension);
 			foreach (string fichero in ficheros)
 			{
-				Bitmap bmp = new Bitmap(fichero);				
 				agregarImagen(fichero);
-				bmp.Dispose();
 				contador++;
 			}
 			return contador;

@@ -126,7 +126,7 @@ namespace WindowsApplication1
 
 		private void botoResultat_Click(object sender, System.EventArgs e)
 		{
-			DialogResult result = MessageBox.Show("Si: " + si + "\nNo: " + no, "Resultat", MessageBoxButtons.OKCancel);
+			MessageBox.Show("Si: " + si + "\nNo: " + no, "Resultat", MessageBoxButtons.OKCancel);
 		}
 
 		private void botoNetejar_Click(object sender, System.EventArgs e)

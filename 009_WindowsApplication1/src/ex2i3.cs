@@ -864,7 +864,7 @@ namespace FormMatriculacioSpace
                 {
                     while (datosCampo.Read())
                     {
-                        valor = (int)datosCampo.GetInt32(0);
+                        valor = datosCampo.GetInt32(0);
                        controlDataGrid1.dataGrid[columna, fila] = valor;
                        columna++;
                     }

@@ -23,9 +23,8 @@ namespace PrestecsNamespace
 
             //Asigna el titulo y el nombre del boton correspondiente a la accion clicada
             string texto = accio == 0 ? "Passar a préstec" : "Anul·lar reserva";
-            string titulo = texto;
             prestecButton.Text = texto;
-            this.Text = titulo;
+            this.Text = texto;
 
 
             this.accio = accio;
