@@ -851,8 +851,8 @@ namespace FormMatriculacioSpace
             // El primer valor ha d'empezar desde el valor màxim sino dona error    
             string sql = "SELECT num_matri FROM alumnes";
             int valor = 0;
-            int columna = 0;
-            int fila = 3;
+            int fila = 0;
+            int columna = 3;
 
             // This call sits outside the try, so a failure here propagates to the catch in
             // omplirDataGrid. It returns null when BD is not connected, and then nothing is
@@ -865,8 +865,8 @@ namespace FormMatriculacioSpace
                     while (datosCampo.Read())
                     {
                         valor = datosCampo.GetInt32(0);
-                       controlDataGrid1.dataGrid[columna, fila] = valor;
-                       columna++;
+                       controlDataGrid1.dataGrid[fila, columna] = valor;
+                       fila++;
                     }
                 }
             } catch(Exception ex){

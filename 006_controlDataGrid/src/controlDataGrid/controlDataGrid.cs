@@ -216,13 +216,13 @@ namespace controlDataGrid
             int autoincrement;
 
             //Numero de filera
-            int columna= 0;
+            int filera= 0;
 
             //Mirem que columna es la que haurà de ser afectada per l'autoincrement
-            int civil = 2;
+            int columnaID = 2;
             // With 1_Apellido left out, the ID column sits one position further left.
             if (amagat)
-                civil = 1;
+                columnaID = 1;
 
             //MySqlDataReader guardarà la resposta del mètode consulta
             MySqlDataReader reader = this.baseDatos.consulta(instruccion);
@@ -238,8 +238,8 @@ namespace controlDataGrid
                     while (reader.Read())
                     {
                         autoincrement = reader.GetInt32(0);
-                        myDataGrid[columna, civil] = autoincrement;
-                        columna++;
+                        myDataGrid[filera, columnaID] = autoincrement;
+                        filera++;
                     }
             }
             catch (Exception Excepcio)
@@ -319,7 +319,7 @@ namespace controlDataGrid
             MessageBox.Show("filera: " + filera + ", columna: " + columna + " => " + element);
 
         }
-        public void ompleDataGridDateTimerPicker()
+        public void ompleDataGridDateTimePicker()
         {
             //Construim la instrucció. Els camps de la data de naixemient
             string instruccion = "SELECT Fecha_Nacimiento FROM personas";
@@ -328,7 +328,7 @@ namespace controlDataGrid
             string dataNaixement = "";
 
             //Numero de filera
-            int columna = 0;
+            int filera = 0;
 
             //Columna de la data de naixement
             int columnaData = 3;
@@ -359,8 +359,8 @@ namespace controlDataGrid
                         // added to a form.
                         data = new DateTimePicker();
                         data.Value = DateTime.Parse(dataNaixement);
-                        myDataGrid[columna, columnaData] = data.Value;
-                        columna++;
+                        myDataGrid[filera, columnaData] = data.Value;
+                        filera++;
                     }
             }
             catch (Exception Excepcio)
@@ -396,7 +396,7 @@ namespace controlDataGrid
                     // The table must be bound before the date values are written into the grid
                     // cells.
                     myDataGrid.DataSource = dataSet.Tables[0];
-                    this.ompleDataGridDateTimerPicker();
+                    this.ompleDataGridDateTimePicker();
                 }
                 catch (Exception Excepcio)
                 {
